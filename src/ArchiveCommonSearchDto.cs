@@ -1,0 +1,4 @@
+namespace DAL.Archive.Models
+{
+    public record ArchiveCommonSearchDto(int PageIndex, int PageSize);
+}
